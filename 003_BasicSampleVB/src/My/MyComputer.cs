@@ -1,0 +1,26 @@
+using BasicSample_VB.My;
+
+namespace BasicSample_VB.My
+{
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+
+    using Microsoft.VisualBasic;
+    using Microsoft.VisualBasic.CompilerServices;
+
+    /// <summary>
+    /// 
+    /// MyComputer
+    /// 
+    /// </summary>
+
+    [GeneratedCode("MyTemplate", "8.0.0.0"), EditorBrowsable(EditorBrowsableState.Never)]
+    internal class MyComputer : Microsoft.VisualBasic.Devices.Computer
+    {
+        [DebuggerHidden(), EditorBrowsable(EditorBrowsableState.Never)]
+        public MyComputer()
+        {
+        }
+    }
+}
