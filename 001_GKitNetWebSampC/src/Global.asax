@@ -1,0 +1,1 @@
+<%@ Application Inherits="GKitNetWeb_SampC.Global" %>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="BasicSample_CS.Global" %>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="ApplicationSample_VB.Global" %>
