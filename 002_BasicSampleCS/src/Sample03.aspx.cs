@@ -58,14 +58,14 @@ namespace BasicSample_CS
 			GKitSpread1.Record.Rows[0].Cells[0].ForeColor = Color.LightGreen;		
 
 			//部分ごとのセルタイプの設定
-			GKitSpread1.Record.Rows[0].Cells[0].Type = FFC.GKit.Web.Spreadsheet.CellType.Text;
+			GKitSpread1.Record.Rows[0].Cells[0].Type = FFC.GKit.Web.Spreadsheet.CellType.CellText;
 			// The type decides which item property a column uses: Text for text and text boxes,
 			// Select for the combo box, Check for the check box.
-			GKitSpread1.Record.Rows[0].Cells[1].Type = FFC.GKit.Web.Spreadsheet.CellType.TextBox;
-			GKitSpread1.Record.Rows[0].Cells[2].Type = FFC.GKit.Web.Spreadsheet.CellType.TextBox;
-			GKitSpread1.Record.Rows[0].Cells[3].Type = FFC.GKit.Web.Spreadsheet.CellType.TextBox;
-			GKitSpread1.Record.Rows[0].Cells[4].Type = FFC.GKit.Web.Spreadsheet.CellType.ComboBox;
-			GKitSpread1.Record.Rows[0].Cells[5].Type = FFC.GKit.Web.Spreadsheet.CellType.CheckBox;
+			GKitSpread1.Record.Rows[0].Cells[1].Type = FFC.GKit.Web.Spreadsheet.CellType.CellTextBox;
+			GKitSpread1.Record.Rows[0].Cells[2].Type = FFC.GKit.Web.Spreadsheet.CellType.CellTextBox;
+			GKitSpread1.Record.Rows[0].Cells[3].Type = FFC.GKit.Web.Spreadsheet.CellType.CellTextBox;
+			GKitSpread1.Record.Rows[0].Cells[4].Type = FFC.GKit.Web.Spreadsheet.CellType.CellComboBox;
+			GKitSpread1.Record.Rows[0].Cells[5].Type = FFC.GKit.Web.Spreadsheet.CellType.CellCheckBox;
 
 			//各列ごとのレコードの初期設定
 			GKitSpread1.Record.Rows[0].Cells[4].ListItems =new string[4]{"A型","B型","O型","AB型"};
