@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="ApplicationSample_VB.menuGKitSamp" %>
+<html>
+<head><title>メニュー</title></head>
+<body>
+<asp:Label id="Label1" runat="server" Text="受注サンプル" Font-Bold="true" /><br>
+<asp:Label id="Label2" runat="server" Text="メニュー" /><br><br>
+<asp:HyperLink id="HyperLink1" runat="server" NavigateUrl="listAddr.aspx" Target="Rightbody" Text="住所一覧" /><br>
+<asp:HyperLink id="HyperLink2" runat="server" NavigateUrl="listtype.aspx" Target="Rightbody" Text="受注一覧" />
+</body>
+</html>
