@@ -43,6 +43,7 @@ nginx_pid=$!
 trap 'kill $nginx_pid $fcgi_pid 2>/dev/null; wait; rm -rf "$run"' EXIT
 trap 'exit 0' INT TERM
 
+until (exec 3<>/dev/tcp/127.0.0.1/"$fcgi_port") 2>/dev/null; do sleep 0.2; done
 for first in 001_GKitNetWebSampC/default.htm 002_BasicSampleCS/Sample01.aspx 003_BasicSampleVB/Sample01.aspx \
   004_ApplicationSampleVB/default.htm; do echo "http://127.0.0.1:$port/$first"; done
 echo "Serving (processes $nginx_pid, $fcgi_pid); Ctrl-C stops them."

@@ -236,11 +236,12 @@ namespace FFC.GKit.Web.Spreadsheet
 					string[] choices = cell.ListItems ?? new string[0];
 					for (int k = 0; k < choices.Length; k++)
 					{
-						writer.AddAttribute(HtmlTextWriterAttribute.Value, k.ToString(CultureInfo.InvariantCulture));
-						if (k == item.Select) writer.AddAttribute(HtmlTextWriterAttribute.Selected, "selected");
-						writer.RenderBeginTag(HtmlTextWriterTag.Option);
+						writer.WriteBeginTag("option");
+						writer.WriteAttribute("value", k.ToString(CultureInfo.InvariantCulture));
+						if (k == item.Select) writer.WriteAttribute("selected", "selected");
+						writer.Write(HtmlTextWriter.TagRightChar);
 						writer.WriteEncodedText(choices[k] ?? string.Empty);
-						writer.RenderEndTag();
+						writer.WriteEndTag("option");
 					}
 					writer.RenderEndTag();
 					break;
