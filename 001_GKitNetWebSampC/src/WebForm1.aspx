@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="false" Inherits="GKitNetWeb_SampC.WebForm1" %>
 <%@ Register TagPrefix="gk" Namespace="FFC.GKit.Web.Spreadsheet" Assembly="FFC.GKit.Web.Spreadsheet" %>
 <html>
-<head><title>住所一覧</title></head>
+<head><meta charset="utf-8"><title>住所一覧</title></head>
 <body>
 <form runat="server">
 <asp:Label id="Label1" runat="server" Text="住所一覧" Font-Bold="true" /><br>

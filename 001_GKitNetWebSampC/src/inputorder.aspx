@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="false" Inherits="GKitNetWeb_SampC.inputorder" %>
 <html>
-<head><title>受注明細</title></head>
+<head><meta charset="utf-8"><title>受注明細</title></head>
 <body>
 <form runat="server">
 <table border="1" style="border-collapse:collapse;">

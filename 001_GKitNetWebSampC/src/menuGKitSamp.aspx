@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="false" Inherits="GKitNetWeb_SampC.menuGKitSamp" %>
 <html>
-<head><title>メニュー</title></head>
+<head><meta charset="utf-8"><title>メニュー</title></head>
 <body>
 <asp:Label id="Label1" runat="server" Text="受注サンプル" Font-Bold="true" /><br>
 <asp:Label id="Label2" runat="server" Text="メニュー" /><br><br>

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="false" Inherits="BasicSample_CS.Sample06" %>
 <%@ Register TagPrefix="gk" Namespace="FFC.GKit.Web.Spreadsheet" Assembly="FFC.GKit.Web.Spreadsheet" %>
 <html>
-<head><title>Sample06</title></head>
+<head><meta charset="utf-8"><title>Sample06</title></head>
 <body>
 <form runat="server">
 <asp:Label id="Label1" runat="server" Text="Sample06：押されたボタンの位置を取得する" /><br>

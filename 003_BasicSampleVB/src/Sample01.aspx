@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="false" Inherits="BasicSample_VB.Sample01" %>
 <%@ Register TagPrefix="gk" Namespace="FFC.GKit.Web.Spreadsheet" Assembly="FFC.GKit.Web.Spreadsheet" %>
 <html>
-<head><title>Sample01</title></head>
+<head><meta charset="utf-8"><title>Sample01</title></head>
 <body>
 <form runat="server">
 <asp:Label id="Label1" runat="server" Text="Sample01：入力した値をポストバック後も表示する" /><br>

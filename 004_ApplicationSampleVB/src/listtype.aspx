@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="false" Inherits="ApplicationSample_VB.listtype" %>
 <%@ Register TagPrefix="gk" Namespace="FFC.GKit.Web.Spreadsheet" Assembly="FFC.GKit.Web.Spreadsheet" %>
 <html>
-<head><title>受注一覧</title></head>
+<head><meta charset="utf-8"><title>受注一覧</title></head>
 <body>
 <form runat="server">
 <asp:Label id="Label1" runat="server" Text="受注一覧" Font-Bold="true" /><br>

@@ -98,6 +98,7 @@ namespace WebApps.Tests
             var response = await client.SendAsync(request);
             Html = await response.Content.ReadAsStringAsync();
             Assert.True(response.IsSuccessStatusCode, Html);
+            Assert.Matches("(?i)charset=\"?utf-8", response.Content.Headers.ContentType + Html);
             Url = response.RequestMessage.RequestUri;
             return Html;
         }
