@@ -92,7 +92,7 @@ namespace FFC.GKit.Web.Spreadsheet
 		public static string[] GetTextArrayFromRequest(HttpRequest request, string id, int row, int cell)
 		{
 			return Enumerable.Range(0, GetRecordCountFromRequest(request, id))
-				.Select(r => request.Form[FieldName(id, row, cell) + "_" + r] ?? string.Empty).ToArray();
+				.Select(r => request.Form[FieldName(id, row, cell, r)] ?? string.Empty).ToArray();
 		}
 
 		/// <summary>A check box posts only when checked; a radio group posts its chosen record.</summary>
@@ -100,7 +100,7 @@ namespace FFC.GKit.Web.Spreadsheet
 		{
 			string chosen = request.Form[FieldName(id, row, cell)];
 			return Enumerable.Range(0, GetRecordCountFromRequest(request, id))
-				.Select(r => request.Form[FieldName(id, row, cell) + "_" + r] != null || chosen == r.ToString(CultureInfo.InvariantCulture)).ToArray();
+				.Select(r => request.Form[FieldName(id, row, cell, r)] != null || chosen == r.ToString(CultureInfo.InvariantCulture)).ToArray();
 		}
 
 		public static int[] GetSelectArrayFromRequest(HttpRequest request, string id, int row, int cell)
@@ -122,6 +122,12 @@ namespace FFC.GKit.Web.Spreadsheet
 		private static string FieldName(string id, int row, int cell)
 		{
 			return id + "_" + row + "_" + cell;
+		}
+
+		/// <summary>The posted field of one record's value in a cell.</summary>
+		private static string FieldName(string id, int row, int cell, int record)
+		{
+			return FieldName(id, row, cell) + "_" + record;
 		}
 
 		void IPostBackEventHandler.RaisePostBackEvent(string eventArgument)
@@ -224,7 +230,7 @@ namespace FFC.GKit.Web.Spreadsheet
 		private void RenderCell(HtmlTextWriter writer, RecordCell cell, int row, int column, int r)
 		{
 			RecordItem item = r < cell.Items.Count ? cell.Items[r] : new RecordItem();
-			string name = FieldName(ID, row, column) + "_" + r;
+			string name = FieldName(ID, row, column, r);
 			switch (cell.Type)
 			{
 				case CellType.CellTextBox:
