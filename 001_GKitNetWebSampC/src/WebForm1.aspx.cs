@@ -119,7 +119,7 @@ namespace GKitNetWeb_SampC
 
         /// <summary>
         /// Applies colours from the radio buttons. TextBox1 picks a layout row and TextBox2 a
-        /// column. A blank, non-numeric or too-large row number colours the whole grid instead. The
+        /// column. A blank, non-numeric or out-of-range row number colours the whole grid instead. The
         /// border colour and the even/odd colours of layout row 1 are applied in every case.
         /// </summary>
         private void Button1_Click(object sender, System.EventArgs e)
@@ -143,7 +143,7 @@ namespace GKitNetWeb_SampC
             {
                 index = int.Parse(this.TextBox1.Text);
                 // Rows counts the layout rows (0 to 2 in Page_Load), not the records.
-                if (index < GKitSpread1.Record.Rows.Count)
+                if (index >= 0 && index < GKitSpread1.Record.Rows.Count)
                 { 
                     //１行の背景色指定
                     if (RadioButton1.Checked == true)
@@ -179,7 +179,7 @@ namespace GKitNetWeb_SampC
                         index2 = int.Parse(this.TextBox2.Text);
                         // The column number is checked against the grid's column count. If it is
                         // out of range, the cell step is skipped and only the row colours apply.
-                        if (index2 < GKitSpread1.Columns.Count)
+                        if (index2 >= 0 && index2 < GKitSpread1.Columns.Count)
                         {
                             //１セルの背景色の変更
                             if (RadioButton1.Checked == true)

@@ -40,6 +40,9 @@ namespace GKitNetWeb_SampC
 			// The labels are filled only on the first load; the back button's postback leaves them
 			// as they are.
 			if (IsPostBack) return;
+			// Opened directly or after the session expired: nothing was sent, so the labels stay
+			// empty.
+			if (Session["data"] == null) return;
 
 			string strMode;
 

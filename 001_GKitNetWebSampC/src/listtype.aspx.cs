@@ -159,8 +159,8 @@ namespace GKitNetWeb_SampC
             bool wrkchk;
             int recmax = GKitSpread1.RecordCount;
 
-            // Removes only the first record whose radio in column 5 is checked, and only from
-            // columns 0 to 2.
+            // Removes only the first record whose radio in column 5 is checked, from columns 0 to 2
+            // and its check and radio in columns 4 and 5.
             for (idx = 0; idx < recmax ; idx++)
             {
                 wrkchk=GKitSpread1.Record.Rows[0].Cells[5].Items[idx].Check ;
@@ -169,12 +169,15 @@ namespace GKitNetWeb_SampC
                     GKitSpread1.Record.Rows[0].Cells[0].Items.RemoveAt(idx);
                     GKitSpread1.Record.Rows[0].Cells[1].Items.RemoveAt(idx);
                     GKitSpread1.Record.Rows[0].Cells[2].Items.RemoveAt(idx);
+                    GKitSpread1.Record.Rows[0].Cells[4].Items.RemoveAt(idx);
+                    GKitSpread1.Record.Rows[0].Cells[5].Items.RemoveAt(idx);
                     break;
                 }
             }
 
             //未選択のままの
-            recmax=recmax-1;
+            // idx stops short of recmax only when a record was removed.
+            if (idx < recmax) recmax=recmax-1;
 
             GKitSpread1.RecordCount = recmax;
             Session["RECCNT"] = recmax;
@@ -195,14 +198,15 @@ namespace GKitNetWeb_SampC
             int nCusNo = GKitSpread1.Record.Rows[nRow].Cells[0].Items[nIndex].Select;
             string strPrd = GKitSpread1.Record.Rows[nRow].Cells[1].Items[nIndex].Text;
             long strSuryo;
-            // A blank quantity becomes 0; for example, "  " gives 0.
+            // A blank quantity becomes 0; for example, "  " gives 0. A quantity that is not a whole
+            // number is ignored like a blank product below.
             if (GKitSpread1.Record.Rows[nRow].Cells[2].Items[nIndex].Text.Trim() == "")
             {
                 strSuryo = 0;
             }
             else
             {
-                strSuryo = long.Parse(GKitSpread1.Record.Rows[nRow].Cells[2].Items[nIndex].Text);
+                if (!long.TryParse(GKitSpread1.Record.Rows[nRow].Cells[2].Items[nIndex].Text, out strSuryo)) return;
             }
 
             // Records without a product name are ignored: there is no navigation and Session is

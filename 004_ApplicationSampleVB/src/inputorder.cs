@@ -161,9 +161,9 @@ namespace ApplicationSample_VB
 			string no, data, nm, mail;
 			
 			//仮の値を代入する処理
-			if (IsPostBack == false) {
-				// Runs only on the first request. Both session keys must already be set, or
-				// ToString on a null entry throws before anything is shown.
+			if (IsPostBack == false && Session["data"] != null) {
+				// Runs only on the first request, and only once listtype has set both session keys;
+				// opened directly or after the session expired, the labels stay empty.
 				mod = Session["mode"].ToString();
 				data = Session["data"].ToString();
 				

@@ -279,8 +279,8 @@ namespace ApplicationSample_VB
 
 			num = GKitSpread1.RecordCount;
 
-			// Only the first selected record is removed, because of the break. The count is then
-			// lowered by one even when nothing was selected.
+			// Only the first selected record is removed, because of the break, with its check and
+			// radio. The count is then lowered by one only when a record was removed.
 			for (ii = 0; ii <= num - 1; ii++)
 				{
 				chk = GKitSpread1.Record.Rows[0].Cells[5].Items[ii].Check;
@@ -289,11 +289,13 @@ namespace ApplicationSample_VB
 					GKitSpread1.Record.Rows[0].Cells[0].Items.RemoveAt(ii);
 					GKitSpread1.Record.Rows[0].Cells[1].Items.RemoveAt(ii);
 					GKitSpread1.Record.Rows[0].Cells[2].Items.RemoveAt(ii);
+					GKitSpread1.Record.Rows[0].Cells[4].Items.RemoveAt(ii);
+					GKitSpread1.Record.Rows[0].Cells[5].Items.RemoveAt(ii);
 					break;
 					}
 				}
 
-			num -= 1;
+			if (ii < num) num -= 1;
 
 			GKitSpread1.RecordCount = num;
 
@@ -325,7 +327,8 @@ namespace ApplicationSample_VB
 			surNo = 0;
 			if (GKitSpread1.Record.Rows[row].Cells[2].Items[recNo].Text.Trim() != "")
 				{
-				surNo = Convert.ToInt64(GKitSpread1.Record.Rows[row].Cells[2].Items[recNo].Text);
+				// A quantity that is not a whole number is ignored like a blank product below.
+				if (!long.TryParse(GKitSpread1.Record.Rows[row].Cells[2].Items[recNo].Text, out surNo)) return;
 				}
 
 			// A record with a blank product is ignored: nothing is saved and no navigation
@@ -383,12 +386,13 @@ namespace ApplicationSample_VB
 			Session["ORDERROWS"] = OrderRows;
 
 			string msg;
-			// The payload is "customerIndex|product|quantity", for example 1|デカごまプリン|10. It is
-			// JavaScript-string-encoded because the product text sits inside a script string
-			// literal.
-			msg = "<script>window.parent.frames.Rightbody.document.location.href = \"inputorder.aspx?mode=PRODUCT&data=" + HttpUtility.JavaScriptStringEncode(cus+"|"+prod+"|" + surNo) + "\"</script>";
+			// The payload is "customerIndex|product|quantity", for example 1|デカごまプリン|10, with
+			// the product URL-encoded in the query string. It is JavaScript-string-encoded because
+			// it sits inside a script string literal.
+			msg = "<script>window.parent.frames.Rightbody.document.location.href = \"inputorder.aspx?mode=PRODUCT&data=" + HttpUtility.JavaScriptStringEncode(cus+"|"+HttpUtility.UrlEncode(prod)+"|" + surNo) + "\"</script>";
 
-			// The same payload is also put in the session alongside the query string.
+			// The same payload, with the product as typed, is also put in the session alongside the
+			// query string.
 			Session["mode"] = "PRODUCT";
 			Session["data"] = cus+"|"+prod+"|" + surNo;
 

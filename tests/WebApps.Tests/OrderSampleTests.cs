@@ -43,6 +43,9 @@ namespace WebApps.Tests
             Assert.Contains("background-color:Blue", browser.Styles("tr")[2]);
             Assert.Contains("background-color:Green", browser.Styles("td")[7]);
             Assert.DoesNotContain("background-color", browser.Styles("td")[6]);
+
+            await browser.Submit("Button1", form => { form["TextBox1"] = "0"; form["TextBox2"] = "-1"; form["Color"] = "RadioButton1"; });
+            Assert.Contains("background-color:Blue", browser.Styles("tr")[1]);
         }
 
         /// <summary>Header row, then three layout rows a record: record r's row i is tr 1 + 3r + i.</summary>
@@ -63,6 +66,9 @@ namespace WebApps.Tests
             await browser.Submit("Button1", form => { form["TextBox1"] = "abc"; form["Color"] = "RadioButton2"; });
             Assert.DoesNotContain("background-color", browser.Styles("table")[0]);
             Assert.Contains("color:DarkSlateBlue", browser.Styles("table")[0]);
+
+            await browser.Submit("Button1", form => { form["TextBox1"] = "-1"; form["Color"] = "RadioButton1"; });
+            Assert.Contains("background-color:Yellow", browser.Styles("table")[0]);
 
             await browser.Submit("Button1", form => { form["TextBox1"] = ""; form["Color"] = "RadioButton3"; });
             Assert.Contains("border-color:DeepPink", browser.Styles("table")[0]);
@@ -112,6 +118,9 @@ namespace WebApps.Tests
 
             await browser.Submit("Button2", form => form["GKitSpread1_0_5"] = "2");
             Assert.Equal(new[] { "ウルトラクリーン洗剤", "デカごまプリン", "ポテト・徳用大袋", "無添加黒酢" }, Column(browser, 1));
+
+            await browser.Submit("Button2", form => form.Remove("GKitSpread1_0_5"));
+            Assert.Equal(new[] { "ウルトラクリーン洗剤", "デカごまプリン", "ポテト・徳用大袋", "無添加黒酢" }, Column(browser, 1));
         }
 
         [Theory]
@@ -120,6 +129,9 @@ namespace WebApps.Tests
         public async Task OrderDetail_ShowsTheSentRecordAndGoesBackToTheListAsItWasLeft(string app, string thirdCustomer)
         {
             var browser = new Browser(host, app);
+            await browser.Get("inputorder.aspx");
+            Assert.Equal("", browser.Label("Label1"));
+
             await browser.Get("listtype.aspx");
             string html = await browser.ClickGridButton(2, form => { form["GKitSpread1_0_1_2"] = "特製プリン"; form["GKitSpread1_0_2_2"] = "4"; });
             Assert.Contains("<script>window.parent.frames.Rightbody.document.location.href = \"inputorder.aspx?mode=PRODUCT&data=2|", html);
@@ -140,7 +152,7 @@ namespace WebApps.Tests
         [Theory]
         [InlineData("001_GKitNetWebSampC")]
         [InlineData("004_ApplicationSampleVB")]
-        public async Task OrderList_SendsABlankQuantityAsZeroAndIgnoresABlankProduct(string app)
+        public async Task OrderList_SendsABlankQuantityAsZeroAndIgnoresABlankProductOrAQuantityThatIsNotAWholeNumber(string app)
         {
             var browser = new Browser(host, app);
             await browser.Get("listtype.aspx");
@@ -150,6 +162,7 @@ namespace WebApps.Tests
 
             await browser.Get("listtype.aspx");
             Assert.DoesNotContain("inputorder.aspx", await browser.ClickGridButton(3, form => form["GKitSpread1_0_1_3"] = ""));
+            Assert.DoesNotContain("inputorder.aspx", await browser.ClickGridButton(2, form => form["GKitSpread1_0_2_2"] = "2.5"));
             await browser.Get("inputorder.aspx");
             Assert.Equal(new[] { "111111", "デカごまプリン", "0" }, new[] { "Label1", "Label8", "Label9" }.Select(browser.Label));
         }
