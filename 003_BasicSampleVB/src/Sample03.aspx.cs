@@ -39,10 +39,7 @@ namespace BasicSample_VB
 
             this.GKitSpread1.RecordCount = 20;
 
-            FFC.GKit.Web.Spreadsheet.Column firstColumn = GKitSpread1.Columns[0];
-            System.Web.UI.WebControls.Unit columnWidth;
-            columnWidth = new System.Web.UI.WebControls.Unit(40);
-            firstColumn.Width = columnWidth;
+            GKitSpread1.Columns[0].Width = new Unit(40);
 
             this.GKitSpread1.Header.Rows[0].BackColor = Color.DarkBlue;
             this.GKitSpread1.Header.Rows[0].ForeColor = Color.LightGreen;
@@ -65,14 +62,7 @@ namespace BasicSample_VB
             this.GKitSpread1.Record.Rows[0].Cells[3].Type = CellType.CellTextBox;
             this.GKitSpread1.Record.Rows[0].Cells[4].Type = CellType.CellComboBox;
             this.GKitSpread1.Record.Rows[0].Cells[5].Type = CellType.CellCheckBox;
-            FFC.GKit.Web.Spreadsheet.RecordCell bloodTypeCell = GKitSpread1.Record.Rows[0].Cells[4];
-            string[] bloodTypes;
-            bloodTypes = new string[4];
-            bloodTypes[0] = "A型";
-            bloodTypes[1] = "B型";
-            bloodTypes[2] = "O型";
-            bloodTypes[3] = "AB型";
-            bloodTypeCell.ListItems = bloodTypes;
+            this.GKitSpread1.Record.Rows[0].Cells[4].ListItems = new string[] { "A型", "B型", "O型", "AB型" };
 
             this.GKitSpread1.Record.Rows[0].Cells[5].Text = "取得済み";
 
