@@ -19,12 +19,12 @@ namespace BasicSample_VB
             get { return _GKitSpread1; }
             set
             {
-                if ((_GKitSpread1 != null))
+                if (_GKitSpread1 != null)
                 {
                     _GKitSpread1.ButtonClick -= GKitSpread1_ButtonClick;
                 }
                 _GKitSpread1 = value;
-                if ((_GKitSpread1 != null))
+                if (_GKitSpread1 != null)
                 {
                     _GKitSpread1.ButtonClick += GKitSpread1_ButtonClick;
                 }
