@@ -191,8 +191,6 @@ namespace ApplicationSample_VB
 						GKitSpread1.Record.Rows[0].Cells[2].Items.Add(new FFC.GKit.Web.Spreadsheet.RecordItem(Convert.ToString(row["rowSuryo"])));
 						GKitSpread1.Record.Rows[0].Cells[4].Items.Add(new FFC.GKit.Web.Spreadsheet.RecordItem(Convert.ToString(row["rowCheakText"]), Convert.ToBoolean(row["rowCheakOn"]), 0));
 						GKitSpread1.Record.Rows[0].Cells[5].Items.Add(new FFC.GKit.Web.Spreadsheet.RecordItem(Convert.ToString(row["rowRdioText"]), Convert.ToBoolean(row["rowRdioOn"]), 0));
-
-						row = null;
 						}
 
 					if (IsPostBack)
@@ -306,22 +304,17 @@ namespace ApplicationSample_VB
 		{
 			bool chk;
 			string chkTxt;
-			int row;
 			int cus;
 			int cus1;
-			int procrec;
 			string prod;
 			string prod1;
 			long surNo;
 			bool rdo;
 			string rdoTxt;
-			// The row, column and record indexes locate the clicked button; only the record index
-			// and grid row are used below.
-			int RowCount = e.RowIndex;
-			int ColumnCount = e.ColumnIndex;
+			// The grid row and the record index locate the clicked button.
+			int row = e.RowIndex;
 			int recNo = e.RecordIndex;
 
-			row = RowCount;
 			cus = GKitSpread1.Record.Rows[row].Cells[0].Items[recNo].Select;
 			prod = GKitSpread1.Record.Rows[row].Cells[1].Items[recNo].Text;
 			surNo = 0;
@@ -366,21 +359,19 @@ namespace ApplicationSample_VB
 			// earlier one.
 			table.Rows.Clear();
 
-			int offset5 = 0;
-			for (int i = offset5; i <= GKitSpread1.RecordCount - 1; i++)
+			for (int i = 0; i <= GKitSpread1.RecordCount - 1; i++)
 				{
-				procrec=i;
-				cus1 = GKitSpread1.Record.Rows[0].Cells[0].Items[procrec].Select;
-				prod1 = GKitSpread1.Record.Rows[0].Cells[1].Items[procrec].Text;
-				string surNflg = GKitSpread1.Record.Rows[0].Cells[2].Items[procrec].Text.ToString();
-				chk = GKitSpread1.Record.Rows[0].Cells[4].Items[procrec].Check;
+				cus1 = GKitSpread1.Record.Rows[0].Cells[0].Items[i].Select;
+				prod1 = GKitSpread1.Record.Rows[0].Cells[1].Items[i].Text;
+				string surTxt = GKitSpread1.Record.Rows[0].Cells[2].Items[i].Text;
+				chk = GKitSpread1.Record.Rows[0].Cells[4].Items[i].Check;
 				// Texts are read from the cell, not from the item, so every stored row gets the
 				// same check and radio text.
 				chkTxt = GKitSpread1.Record.Rows[0].Cells[4].Text;
-				rdo = GKitSpread1.Record.Rows[0].Cells[5].Items[procrec].Check;
+				rdo = GKitSpread1.Record.Rows[0].Cells[5].Items[i].Check;
 				rdoTxt = GKitSpread1.Record.Rows[0].Cells[5].Text;
 
-				table.Rows.Add(cus1, prod1, surNflg, chk, chkTxt, rdo, rdoTxt);
+				table.Rows.Add(cus1, prod1, surTxt, chk, chkTxt, rdo, rdoTxt);
 				}
 
 			Session["ORDERROWS"] = OrderRows;
