@@ -158,7 +158,7 @@ namespace ApplicationSample_VB
 			// mod is read from the session but never used afterwards. The read still throws if the
 			// key is missing.
 			string mod;
-			string no, data, nm, mail;
+			string no, data, prod, suryo;
 			
 			//仮の値を代入する処理
 			if (IsPostBack == false && Session["data"] != null) {
@@ -168,12 +168,12 @@ namespace ApplicationSample_VB
 				data = Session["data"].ToString();
 				
 				string[] temp;
-				// The data is expected as "no|name|mail". With fewer than three parts the index
-				// below throws, and any extra parts are ignored.
+				// The data is expected as "no|product|quantity". With fewer than three parts the
+				// index below throws, and any extra parts are ignored.
 				temp = data.Split('|');
 				no = temp[0];
-				nm = temp[1];
-				mail = temp[2];
+				prod = temp[1];
+				suryo = temp[2];
 				
 				// Only "0" to "3" fill the labels. Any other value leaves every label as the
 				// markup set it, including Label8 and Label9.
@@ -186,10 +186,10 @@ namespace ApplicationSample_VB
 						Label5.Text = "000-000-0002";
 						Label6.Text = "000-0001";
 						Label7.Text = "見本県見本市一丁目1";
-						// Only the name and mail come from the session. The other labels are fixed
-						// sample values for each number.
-						Label8.Text = nm;
-						Label9.Text = mail;
+						// Only the product and quantity come from the session. The other labels are
+						// fixed sample values for each number.
+						Label8.Text = prod;
+						Label9.Text = suryo;
 						break;
 					case "1":
 						Label1.Text = "222222";
@@ -199,8 +199,8 @@ namespace ApplicationSample_VB
 						Label5.Text = "000-000-0003";
 						Label6.Text = "000-0002";
 						Label7.Text = "見本県見本市二丁目2";
-						Label8.Text = nm;
-						Label9.Text = mail;
+						Label8.Text = prod;
+						Label9.Text = suryo;
 						break;
 					case "2":
 						Label1.Text = "333333";
@@ -210,8 +210,8 @@ namespace ApplicationSample_VB
 						Label5.Text = "";
 						Label6.Text = "000-0003";
 						Label7.Text = "見本県見本市三丁目3 見本ハイツ11";
-						Label8.Text = nm;
-						Label9.Text = mail;
+						Label8.Text = prod;
+						Label9.Text = suryo;
 						break;
 					case "3":
 						Label1.Text = "444444";
@@ -221,8 +221,8 @@ namespace ApplicationSample_VB
 						Label5.Text = "";
 						Label6.Text = "000-0003";
 						Label7.Text = "見本県見本市四丁目4 見本ハイツ12";
-						Label8.Text = nm;
-						Label9.Text = mail;
+						Label8.Text = prod;
+						Label9.Text = suryo;
 						break;
 				}
 			}
