@@ -197,16 +197,16 @@ namespace GKitNetWeb_SampC
 
             int nCusNo = GKitSpread1.Record.Rows[nRow].Cells[0].Items[nIndex].Select;
             string strPrd = GKitSpread1.Record.Rows[nRow].Cells[1].Items[nIndex].Text;
-            long strSuryo;
+            long nSuryo;
             // A blank quantity becomes 0; for example, "  " gives 0. A quantity that is not a whole
             // number is ignored like a blank product below.
             if (GKitSpread1.Record.Rows[nRow].Cells[2].Items[nIndex].Text.Trim() == "")
             {
-                strSuryo = 0;
+                nSuryo = 0;
             }
             else
             {
-                if (!long.TryParse(GKitSpread1.Record.Rows[nRow].Cells[2].Items[nIndex].Text, out strSuryo)) return;
+                if (!long.TryParse(GKitSpread1.Record.Rows[nRow].Cells[2].Items[nIndex].Text, out nSuryo)) return;
             }
 
             // Records without a product name are ignored: there is no navigation and Session is
@@ -215,7 +215,7 @@ namespace GKitNetWeb_SampC
 
             //画面に明細出力
             rtvText = "<script>window.parent.frames.Rightbody.document.location.href = \"inputorder.aspx?mode=PRODUCT&data="
-                + nCusNo + "|" + HttpUtility.UrlEncode(strPrd) + "|" + strSuryo + "\"</script>";
+                + nCusNo + "|" + HttpUtility.UrlEncode(strPrd) + "|" + nSuryo + "\"</script>";
             //ページ間遷移用テーブルを作成
             //戻ってきた時の画面描画に使う。
 
@@ -260,7 +260,7 @@ namespace GKitNetWeb_SampC
 
                 wrkNo = GKitSpread1.Record.Rows[0].Cells[0].Items[idx].Select;
                 wrkPrd = GKitSpread1.Record.Rows[0].Cells[1].Items[idx].Text;
-                wrkSuryo = GKitSpread1.Record.Rows[0].Cells[2].Items[idx].Text.ToString();
+                wrkSuryo = GKitSpread1.Record.Rows[0].Cells[2].Items[idx].Text;
                 wrkCheakOn = GKitSpread1.Record.Rows[0].Cells[4].Items[idx].Check;
                 // The check and radio labels come from the cell, not the item, so every row stores
                 // the same text.
@@ -276,12 +276,10 @@ namespace GKitNetWeb_SampC
             }
             Session["ORDERROWS"] = OrderRows;
 
-            string wrkmode;
-            wrkmode = "PRODUCT";
-            Session["mode"] = wrkmode;
+            Session["mode"] = "PRODUCT";
             // Holds the same three values as the URL, but with the product name not URL-encoded.
             // inputorder reads this value, not the query string; for example, "1|X|2".
-            Session["data"] = nCusNo + "|" + strPrd + "|" + strSuryo;
+            Session["data"] = nCusNo + "|" + strPrd + "|" + nSuryo;
 
             // Written straight into the response, so the script goes out with this page and loads
             // inputorder into the Rightbody frame in the browser.
